@@ -229,6 +229,7 @@ namespace Ice.Lib.Framework
     public class EpiTokenDate : Control, IEpiControl
     {
         private readonly DateTimePicker picker = new DateTimePicker();
+        private EventHandler valueChanged;
 
         public EpiTokenDate()
         {
@@ -240,6 +241,7 @@ namespace Ice.Lib.Framework
             picker.Checked = false;
             picker.Dock = DockStyle.Left;
             picker.Width = 120;
+            picker.ValueChanged += (s, e) => OnValueChanged();
             Controls.Add(CboTokenDate);
             Controls.Add(picker);
         }
@@ -262,15 +264,22 @@ namespace Ice.Lib.Framework
             get { return picker.Checked ? (object)picker.Value.Date : null; }
             set
             {
+                picker.Checked = value is DateTime;
                 if (value is DateTime)
                     picker.Value = (DateTime)value;
-                picker.Checked = value is DateTime;
+                OnValueChanged();
             }
         }
 
         EpiValue IEpiControl.Bound
         {
-            get { return new EpiValue(() => Value, v => Value = v, h => picker.ValueChanged += h); }
+            get { return new EpiValue(() => Value, v => Value = v, h => valueChanged += h); }
+        }
+
+        private void OnValueChanged()
+        {
+            if (valueChanged != null)
+                valueChanged(this, EventArgs.Empty);
         }
     }
 

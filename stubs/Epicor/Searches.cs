@@ -77,9 +77,12 @@ namespace Ice.UI.FormFunctions
             Controls.Add(buttons);
         }
 
-        public List<DataRow> Chosen
+        public List<DataRow> Chosen { get; private set; }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            get { return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToList(); }
+            Chosen = grid.SelectedRows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToList();
+            base.OnFormClosing(e);
         }
     }
 }

@@ -157,14 +157,13 @@ namespace Ice.Lib.Framework
         public void GetNewRecord(string viewName)
         {
             EpiDataView view = (EpiDataView)EpiDataViews[viewName];
-            DataRowView row = view.dataView.AddNew();
+            DataTable table = view.dataView.Table;
             try
             {
-                row.EndEdit();
+                table.Rows.Add(table.NewRow());
             }
             catch (Exception ex)
             {
-                row.CancelEdit();
                 ExceptionBox.Show(ex);
                 return;
             }

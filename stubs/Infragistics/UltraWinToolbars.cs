@@ -265,11 +265,13 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (popup != null)
                 {
                     ToolStripDropDownItem menu = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem(caption) : new ToolStripDropDownButton(caption);
+                    menu.Name = root.Key;
                     AddItems(menu.DropDownItems, popup.Tools, true);
                     items.Add(menu);
                     continue;
                 }
                 ToolStripItem item = inMenu ? new ToolStripMenuItem(caption) { ShortcutKeys = (Keys)props.Shortcut } : (ToolStripItem)new ToolStripButton(caption);
+                item.Name = root.Key;
                 item.Click += (s, e) => OnToolClick(root);
                 items.Add(item);
             }

@@ -1,0 +1,106 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Ice.Lib.Framework;
+using Xunit;
+
+/// <summary>The rules, branches and error paths the jobs rest on.</summary>
+public class RuleTests
+{
+    [Fact]
+    public void Recurring_IsDisabledAndClearedWhileScheduleIsNow()
+    {
+        using (ReportHarness report = new ReportHarness())
+        {
+            CheckBox recurring = (CheckBox)report.Find("chkRecurring");
+            Assert.False(recurring.Enabled);
+
+            report.Detail.cboSchedule.Value = 1;
+            Assert.True(recurring.Enabled);
+            recurring.Checked = true;
+
+            report.Detail.cboSchedule.Value = 0;
+            Assert.False(recurring.Enabled);
+            Assert.False(recurring.Checked);
+            Assert.Equal(false, report.Param["RecurringTask"]);
+        }
+    }
+
+    [Fact]
+    public void TypedCustID_IsLookedUpAndAnUnknownOneRefused()
+    {
+        using (ReportHarness report = new ReportHarness())
+        {
+            report.ShowSheet("FilterPanel", "CustomerPanel");
+            report.ClickTool("NewTool");
+            DataView customers = report.View("customerList");
+            customers[0]["CustID"] = "DELTA";
+            Assert.Equal("Delta Home Goods", customers[0]["Name"]);
+
+            report.Main.filterPanel1.CustomerPanel.grdCustomerList.Controls.OfType<Button>().Single().PerformClick();
+            Assert.Throws<UIException>(() => customers[1]["CustID"] = "NOPE");
+            Assert.Equal("", customers[1]["CustID"]);
+        }
+    }
+
+    [Fact]
+    public void DeletingEveryCustomer_ReadsAllSelectedAgain()
+    {
+        using (ReportHarness report = new ReportHarness())
+        {
+            report.ShowSheet("FilterPanel", "CustomerPanel");
+            report.Search((Button)report.Find("btnCustomerList"), "CustID", "ACME", "BOLT");
+            report.Main.filterPanel1.CustomerPanel.grdCustomerList.Controls.OfType<DataGridView>().Single().Focus();
+            report.ClickTool("DeleteTool");
+            Assert.Equal("Some Selected", report.Detail.txtCustomers.Text);
+
+            report.ClickTool("DeleteTool");
+            Assert.Empty(report.View("customerList"));
+            Assert.Equal("All Selected", report.Detail.txtCustomers.Text);
+        }
+    }
+
+    [Fact]
+    public void SavedDefaults_AreAppliedToNewParameters()
+    {
+        using (ReportHarness report = new ReportHarness())
+        {
+            report.ShowSheet("FilterPanel", "CustomerGroupPanel");
+            report.Search((Button)report.Find("btnCustomerGroupList"), "GroupCode", "RET");
+            report.Detail.cmbRangeBy.Value = "SENT";
+            report.ClickTool("DefSaveTool");
+
+            using (ReportHarness reopened = new ReportHarness(report.Folder))
+            {
+                Assert.Equal("SENT", reopened.Param["RangeBy"]);
+                Assert.Equal("Retail", reopened.View("customerGroupList")[0]["GroupDesc"]);
+                Assert.Equal("Some Selected", reopened.Detail.txtCustomerGroups.Text);
+            }
+        }
+    }
+
+    [Fact]
+    public void Print_FollowsTheSessionPrintOption()
+    {
+        using (ReportHarness report = new ReportHarness(printOption: "Client"))
+        {
+            report.ClickTool("PrintTool");
+            Assert.Equal("Client", report.Stored("Runs.xml").Rows[0]["PrintOption"]);
+        }
+        using (ReportHarness report = new ReportHarness(printOption: "Prompt"))
+        {
+            report.ClickTool("PrintServerTool");
+            report.ClickTool("PrintClientTool");
+            Assert.Equal(new object[] { "", "Client" }, report.Stored("Runs.xml").Rows.Cast<DataRow>().Select(r => r["PrintOption"]));
+        }
+    }
+
+    [Fact]
+    public void LaunchWithoutSession_IsRefusedByTheAdapter()
+    {
+        Erp.UI.Rpt.EinvoiceStatusReport.Transaction trans = new Erp.UI.Rpt.EinvoiceStatusReport.Transaction(new Ice.Lib.App.Launch());
+        ApplicationException refused = Assert.Throws<ApplicationException>(() => trans.TransactionLoad());
+        Assert.Equal(EpiString.GetString("invalidSender"), refused.Message);
+    }
+}
