@@ -15,8 +15,11 @@ using Xunit;
 /// <summary>Opens the report as the host does (Ice.Lib.App.Launch on a session) and works it through its form.</summary>
 internal sealed class ReportHarness : IDisposable
 {
+    private readonly bool ownsFolder;
+
     public ReportHarness(string folder = null, object launchOptions = null, string printOption = "Server")
     {
+        ownsFolder = folder == null;
         Folder = folder ?? Path.Combine(Path.GetTempPath(), "einvoice-tests", Guid.NewGuid().ToString("N"));
         Session = new Session { UserID = "tester", CompanyID = "MAIN", PrintOption = printOption, DataFolder = Folder };
         Form = (EinvoiceStatusReportForm)new Ice.Lib.App.Launch { Session = Session, LaunchFormOptions = launchOptions }.Start();
@@ -91,6 +94,8 @@ internal sealed class ReportHarness : IDisposable
     {
         Form.Close();
         Form.Dispose();
+        if (ownsFolder && Directory.Exists(Folder))
+            Directory.Delete(Folder, true);
     }
 
     private static void Select(Control panel, string pageName)

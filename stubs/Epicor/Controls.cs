@@ -242,6 +242,9 @@ namespace Ice.Lib.Framework
             picker.Dock = DockStyle.Left;
             picker.Width = 120;
             picker.ValueChanged += (s, e) => OnValueChanged();
+            // Mono's picker tells nobody when its check box is toggled: a click or a key may have done it
+            picker.MouseUp += (s, e) => OnValueChanged();
+            picker.KeyUp += (s, e) => OnValueChanged();
             Controls.Add(CboTokenDate);
             Controls.Add(picker);
         }
