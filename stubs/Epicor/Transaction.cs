@@ -17,18 +17,15 @@ namespace Ice.Lib.Framework
     {
         public EpiNotifyArgs(object sender, int row, int column)
         {
-            Sender = sender;
             Row = row;
-            Column = column;
         }
 
-        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType notifyType) : this(sender, row, 0)
+        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType notifyType)
         {
+            Row = row;
         }
 
-        public object Sender { get; private set; }
         public int Row { get; private set; }
-        public int Column { get; private set; }
     }
 
     /// <summary>A view of one table with a current row; Notify moves the row, tells the listeners and applies the row rules.</summary>
