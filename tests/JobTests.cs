@@ -53,8 +53,7 @@ public class JobTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerPanel");
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "ACME", "CASC");
+            report.PickCustomers("ACME", "CASC");
 
             Assert.Equal(new[] { "ACME", "CASC" }, report.View("customerList").Cast<DataRowView>().Select(r => r["CustID"]));
             Assert.Equal("Some Selected", report.Detail.txtCustomers.Text);
@@ -67,8 +66,7 @@ public class JobTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerGroupPanel");
-            report.Search((Button)report.Find("btnCustomerGroupList"), "GroupCode", "RET");
+            report.PickGroups("RET");
             report.ClickTool("NewTool");
             DataView groups = report.View("customerGroupList");
             groups[groups.Count - 1]["GroupCode"] = "WHL";
@@ -84,10 +82,8 @@ public class JobTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerPanel");
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "ACME", "BOLT");
-            report.ShowSheet("FilterPanel", "CustomerGroupPanel");
-            report.Search((Button)report.Find("btnCustomerGroupList"), "GroupCode", "IND", "WHL");
+            report.PickCustomers("ACME", "BOLT");
+            report.PickGroups("IND", "WHL");
             report.Detail.cmbStatus.Value = "ERROR";
             report.ClickTool("PrintPreviewTool");
 
@@ -120,12 +116,11 @@ public class JobTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerPanel");
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "CASC");
+            report.PickCustomers("CASC");
             report.Detail.cmbStatus.Value = "SENT";
             report.ClickTool("DefSaveTool");
             report.Detail.cmbStatus.Value = "ERROR";
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "BOLT");
+            report.PickCustomers("BOLT");
 
             report.ClickTool("DefGetTool");
             Assert.Equal("SENT", report.Param["Status"]);
@@ -143,10 +138,8 @@ public class JobTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerPanel");
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "ACME");
-            report.ShowSheet("FilterPanel", "CustomerGroupPanel");
-            report.Search((Button)report.Find("btnCustomerGroupList"), "GroupCode", "IND");
+            report.PickCustomers("ACME");
+            report.PickGroups("IND");
             report.Detail.cmbStatus.Value = "SENT";
             report.ClickTool("ClearTool");
 
@@ -163,8 +156,7 @@ public class JobTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerPanel");
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "BOLT");
+            report.PickCustomers("BOLT");
             report.Detail.cmbStatus.Value = "ACCEPTED";
             report.ClickTool("ProcessTool");
             Assert.Equal("Saved as task 1 of process DEFAULT.", report.Trans.StatusPanel.Text);
@@ -184,8 +176,7 @@ public class JobTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerPanel");
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "EAGLE");
+            report.PickCustomers("EAGLE");
             report.Detail.cboSchedule.Value = 1;
             report.ClickTool("PrintTool");
 

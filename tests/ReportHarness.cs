@@ -61,8 +61,21 @@ internal sealed class ReportHarness : IDisposable
             Select(Main.filterPanel1, inner);
     }
 
+    /// <summary>On the Customer sheet, picks those customers in the search that "Customers..." opens.</summary>
+    public void PickCustomers(params string[] custIDs)
+    {
+        ShowSheet("FilterPanel", "CustomerPanel");
+        Search((Button)Find("btnCustomerList"), "CustID", custIDs);
+    }
+
+    public void PickGroups(params string[] groupCodes)
+    {
+        ShowSheet("FilterPanel", "CustomerGroupPanel");
+        Search((Button)Find("btnCustomerGroupList"), "GroupCode", groupCodes);
+    }
+
     /// <summary>Clicks the button; when the search dialog opens, selects the rows whose column holds the values and presses OK.</summary>
-    public void Search(Button button, string column, params string[] values)
+    private void Search(Button button, string column, params string[] values)
     {
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>

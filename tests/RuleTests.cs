@@ -49,8 +49,7 @@ public class RuleTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerPanel");
-            report.Search((Button)report.Find("btnCustomerList"), "CustID", "ACME", "BOLT");
+            report.PickCustomers("ACME", "BOLT");
             report.Main.filterPanel1.CustomerPanel.grdCustomerList.Controls.OfType<DataGridView>().Single().Focus();
             report.ClickTool("DeleteTool");
             Assert.Equal("Some Selected", report.Detail.txtCustomers.Text);
@@ -66,8 +65,7 @@ public class RuleTests
     {
         using (ReportHarness report = new ReportHarness())
         {
-            report.ShowSheet("FilterPanel", "CustomerGroupPanel");
-            report.Search((Button)report.Find("btnCustomerGroupList"), "GroupCode", "RET");
+            report.PickGroups("RET");
             report.Detail.cmbRangeBy.Value = "SENT";
             report.ClickTool("DefSaveTool");
 
