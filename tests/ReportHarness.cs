@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -93,6 +94,32 @@ internal sealed class ReportHarness : IDisposable
         button.PerformClick();
         timer.Dispose();
         Application.DoEvents();
+    }
+
+    /// <summary>The grid inside the report's grid control of that name.</summary>
+    public DataGridView Grid(string name)
+    {
+        return Find(name).Controls.OfType<DataGridView>().Single();
+    }
+
+    /// <summary>Clicks the row selector (the grey cell left of the row) of that row, as the user would.</summary>
+    public static void ClickRowSelector(DataGridView grid, int row)
+    {
+        Rectangle bounds = grid.GetRowDisplayRectangle(row, false);
+        IntPtr at = (IntPtr)(((bounds.Y + bounds.Height / 2) << 16) | (grid.RowHeadersWidth / 2));
+        foreach (int message in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { Message.Create(grid.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), at) });
+        Application.DoEvents();
+    }
+
+    /// <summary>Types the text into the current row's cell of that column, without leaving the cell.</summary>
+    public static void TypeInCell(DataGridView grid, string column, string text)
+    {
+        grid.Focus();
+        grid.CurrentCell = grid.CurrentRow.Cells[column];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = text;
     }
 
     /// <summary>The rows the server stand-in stored in a file of its folder.</summary>

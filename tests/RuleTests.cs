@@ -34,9 +34,11 @@ public class RuleTests
         {
             report.ShowSheet("FilterPanel", "CustomerPanel");
             report.ClickTool("NewTool");
+            ReportHarness.TypeInCell(report.Grid("grdCustomerList"), "CustID", "delta");
+            report.ClickTool("PrintPreviewTool"); // a tool click commits the cell being typed first
             DataView customers = report.View("customerList");
-            customers[0]["CustID"] = "DELTA";
             Assert.Equal("Delta Home Goods", customers[0]["Name"]);
+            Assert.Equal("delta", report.Stored("Runs.xml").Rows[0]["CustomerList"]);
 
             report.Main.filterPanel1.CustomerPanel.grdCustomerList.Controls.OfType<Button>().Single().PerformClick();
             Assert.Throws<UIException>(() => customers[1]["CustID"] = "NOPE");
@@ -50,8 +52,9 @@ public class RuleTests
         using (ReportHarness report = new ReportHarness())
         {
             report.PickCustomers("ACME", "BOLT");
-            report.Main.filterPanel1.CustomerPanel.grdCustomerList.Controls.OfType<DataGridView>().Single().Focus();
+            ReportHarness.ClickRowSelector(report.Grid("grdCustomerList"), 0);
             report.ClickTool("DeleteTool");
+            Assert.Equal(new[] { "BOLT" }, report.View("customerList").Cast<DataRowView>().Select(r => r["CustID"]));
             Assert.Equal("Some Selected", report.Detail.txtCustomers.Text);
 
             report.ClickTool("DeleteTool");

@@ -66,6 +66,9 @@ namespace Ice.Lib.Framework
 
         private void OnToolClick(string key)
         {
+            // Mono leaves the focus in the cell being edited when a tool is clicked: commit that edit first
+            foreach (DataGridView grid in EpiBinder.All(this).OfType<DataGridView>().Where(g => g.IsCurrentCellInEditMode))
+                grid.EndEdit();
             switch (key)
             {
                 case "NewTool": OnClickNew(); break;

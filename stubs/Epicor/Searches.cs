@@ -66,6 +66,16 @@ namespace Ice.UI.FormFunctions
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.MultiSelect = multiSelect;
             grid.DataSource = table;
+            // Mono's Ctrl+click selects the row clicked alone, then unselects it: add it to the rows chosen before, or take it out
+            List<DataGridViewRow> before = null;
+            grid.MouseDown += (s, e) => before = ModifierKeys == Keys.Control ? grid.SelectedRows.Cast<DataGridViewRow>().ToList() : null;
+            grid.MouseUp += (s, e) =>
+            {
+                int clicked = grid.HitTest(e.X, e.Y).RowIndex;
+                if (before != null && clicked >= 0)
+                    foreach (DataGridViewRow row in grid.Rows)
+                        row.Selected = before.Contains(row) != (row.Index == clicked);
+            };
             Button ok = new Button { Name = "btnOK", Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
             Button cancel = new Button { Name = "btnCancel", Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 28 };

@@ -157,6 +157,13 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.DataBindingComplete += (s, e) => ApplyLayout();
             Grid.KeyDown += Grid_KeyDown;
             Grid.DataError += Grid_DataError;
+            // Mono's row selector selects its row without making it current, as a cell click does
+            Grid.MouseUp += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader)
+                    Grid.CurrentCell = Grid.Rows[hit.RowIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+            };
             addButton.Dock = DockStyle.Bottom;
             addButton.Visible = false;
             addButton.Click += (s, e) => AddRow();
