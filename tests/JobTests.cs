@@ -188,9 +188,18 @@ public class JobTests
                 Assert.False(task.Detail.cboSchedule.Enabled);
                 task.Detail.cmbStatus.Value = "SENT";
                 task.ClickTool("PrintTool");
+                task.ClickTool("DefSaveTool");
             }
             DataRow stored = report.Stored("AgentTasks.xml").Rows.Cast<DataRow>().Single();
             Assert.Equal("SENT", stored["Status"]);
+
+            // a task that isn't stored leaves new parameters, and the defaults saved on task 1 don't name it
+            args.agentTaskNum = 7;
+            using (ReportHarness missing = new ReportHarness(report.Folder, args))
+            {
+                Assert.Equal("No task 7 found.", missing.Trans.StatusPanel.Text);
+                Assert.True(missing.Detail.cboSchedule.Enabled);
+            }
         }
     }
 }

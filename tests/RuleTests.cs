@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Ice.Lib.Framework;
+using Ice.UI.FormFunctions;
 using Xunit;
 
 /// <summary>The rules, branches and error paths the jobs rest on.</summary>
@@ -66,14 +67,18 @@ public class RuleTests
     [Fact]
     public void SavedDefaults_AreAppliedToNewParameters()
     {
-        using (ReportHarness report = new ReportHarness())
+        // opened on a process task that isn't stored: new parameters, with that task's keys
+        ProcessArgs args = new ProcessArgs { processCompany = "MAIN", processSystemCode = "Erp", processID = "DEFAULT", taskNum = 4 };
+        using (ReportHarness report = new ReportHarness(launchOptions: args))
         {
+            Assert.Equal("No process task 4 found.", report.Trans.StatusPanel.Text);
             report.PickGroups("RET");
             report.Detail.cmbRangeBy.Value = "SENT";
             report.ClickTool("DefSaveTool");
 
             using (ReportHarness reopened = new ReportHarness(report.Folder))
             {
+                Assert.Equal(new object[] { "", 0 }, new[] { "ProcessID", "ProcessTaskNum" }.Select(c => reopened.Param[c]));
                 Assert.Equal("SENT", reopened.Param["RangeBy"]);
                 Assert.Equal("Retail", reopened.View("customerGroupList")[0]["GroupDesc"]);
                 Assert.Equal("Some Selected", reopened.Detail.txtCustomerGroups.Text);

@@ -40,6 +40,9 @@ namespace Erp.Proxy.Rpt
         public void SaveDefaults(EinvoiceStatusReportDataSet ds)
         {
             DataTable defaults = NewStore("Defaults");
+            // the keys that name a task are not the user's options
+            foreach (string key in new[] { "AgentTaskNum", "ProcessCompany", "ProcessSystemCode", "ProcessID", "ProcessTaskNum" })
+                defaults.Columns.Remove(key);
             DataRow row = defaults.Rows.Add();
             ServerData.CopyRow(ds.EinvoiceStatusReportParam.Rows[0], row);
             WriteStore(DefaultsFile, defaults);

@@ -1,6 +1,7 @@
 // Stand-in for Epicor's client framework (Ice.Lib.Report): the report transaction, the report tools and the
 // UI's XML for a report run.
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -97,22 +98,15 @@ namespace Ice.Lib.Report
 
         public void GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            Run(() =>
-            {
-                adapterGetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
-                return "Parameters of task " + agentTaskNum + " loaded.";
-            });
+            Run(() => Loads(() => adapterGetParamsFromAgent(agentID, agentSchedNum, agentTaskNum))
+                ? "Parameters of task " + agentTaskNum + " loaded." : "No task " + agentTaskNum + " found.");
         }
 
         /// <summary>Puts the process keys into the parameter row, then loads that process task's parameters.</summary>
         public void GetParamTaskDef(string processCompany, string processSystemCode, string processID, int taskNum)
         {
             SetParams("ProcessCompany", processCompany, "ProcessSystemCode", processSystemCode, "ProcessID", processID, "ProcessTaskNum", taskNum);
-            Run(() =>
-            {
-                adapterGetParamTaskDef();
-                return "Parameters of process task " + taskNum + " loaded.";
-            });
+            Run(() => Loads(adapterGetParamTaskDef) ? "Parameters of process task " + taskNum + " loaded." : "No process task " + taskNum + " found.");
         }
 
         public void SaveDefaults()
@@ -146,6 +140,23 @@ namespace Ice.Lib.Report
             for (int i = 0; i < columnsAndValues.Length; i += 2)
                 row[(string)columnsAndValues[i]] = columnsAndValues[i + 1];
             TranEndEdit(ReportParmsView.dataView[ReportParmsView.Row]);
+        }
+
+        /// <summary>Whether the call wrote the parameter row: the server gives a task's parameters only when it has that task.</summary>
+        private bool Loads(Action call)
+        {
+            bool loaded = false;
+            ListChangedEventHandler changed = (s, e) => loaded = true;
+            ReportParmsView.dataView.ListChanged += changed;
+            try
+            {
+                call();
+            }
+            finally
+            {
+                ReportParmsView.dataView.ListChanged -= changed;
+            }
+            return loaded;
         }
 
         /// <summary>Runs a call, shows its outcome in the status panel and tells the views' listeners; an error is shown.</summary>
