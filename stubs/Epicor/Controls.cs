@@ -313,7 +313,7 @@ namespace Ice.Lib.Framework
             view.EpiViewNotification += (v, a) =>
             {
                 if (view.HasRow && view.Row < Grid.Rows.Count && (Grid.CurrentRow == null || Grid.CurrentRow.Index != view.Row))
-                    Grid.CurrentCell = Grid.Rows[view.Row].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                    MakeRowCurrent(view.Row);
             };
         }
     }

@@ -162,7 +162,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
                 if (hit.Type == DataGridViewHitTestType.RowHeader)
-                    Grid.CurrentCell = Grid.Rows[hit.RowIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                    MakeRowCurrent(hit.RowIndex);
             };
             addButton.Dock = DockStyle.Bottom;
             addButton.Visible = false;
@@ -239,6 +239,12 @@ namespace Infragistics.Win.UltraWinGrid
                 if (gridColumn != null)
                     gridColumn.DisplayIndex = position++;
             }
+        }
+
+        /// <summary>Makes that row the current one, at its first visible cell.</summary>
+        protected void MakeRowCurrent(int index)
+        {
+            Grid.CurrentCell = Grid.Rows[index].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
         }
 
         private void AddRow()
