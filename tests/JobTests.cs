@@ -106,7 +106,8 @@ public class JobTests
             report.ClickTool("GenerateTool");
 
             DataRow task = report.Stored("AgentTasks.xml").Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { 2, 1, true, "Generate" }, new[] { "AgentSchedNum", "AgentTaskNum", "RecurringTask", "AutoAction" }.Select(c => task[c]));
+            Assert.Equal(new object[] { 2, 1, true, "Generate", "Erp.UIRpt.EinvoiceStatusReport" },
+                new[] { "AgentSchedNum", "AgentTaskNum", "RecurringTask", "AutoAction", "ProgramID" }.Select(c => task[c]));
             Assert.False(File.Exists(Path.Combine(report.Folder, "Runs.xml")));
         }
     }

@@ -138,7 +138,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             bool tmpSubmit = true;
             try
             {
-                einvoiceStatusRpt.SubmitToAgent(einvoiceStatusReportData, agentID, angetSchedNum, agentTaskNum, "Ice.LibRpt.EinvoiceStatusReport");
+                einvoiceStatusRpt.SubmitToAgent(einvoiceStatusReportData, agentID, angetSchedNum, agentTaskNum, "Erp.UIRpt.EinvoiceStatusReport");
             }
             catch
             {
