@@ -161,7 +161,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             this.txtCustomerGroups.Appearance = appearance2;
             this.txtCustomerGroups.AutoSize = false;
             this.txtCustomerGroups.EpiGuid = "aac182d5-82bb-473a-a0d4-02c2d1d005f3";
-            this.txtCustomerGroups.EpiLabel = "lblCustomers";
+            this.txtCustomerGroups.EpiLabel = "lblCustomerGroups";
             this.txtCustomerGroups.Location = new System.Drawing.Point(193, 42);
             this.txtCustomerGroups.Name = "txtCustomerGroups";
             this.txtCustomerGroups.ReadOnly = true;
@@ -175,7 +175,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             this.txtCustomers.Appearance = appearance3;
             this.txtCustomers.AutoSize = false;
             this.txtCustomers.EpiGuid = "968fbf82-075e-4309-a0c5-4135f97f3223";
-            this.txtCustomers.EpiLabel = "lblCustomerGroups";
+            this.txtCustomers.EpiLabel = "lblCustomers";
             this.txtCustomers.Location = new System.Drawing.Point(193, 18);
             this.txtCustomers.Name = "txtCustomers";
             this.txtCustomers.ReadOnly = true;

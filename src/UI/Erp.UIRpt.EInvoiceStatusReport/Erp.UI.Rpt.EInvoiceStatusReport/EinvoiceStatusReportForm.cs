@@ -644,8 +644,9 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
                         break;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionBox.Show(ex);
             }
         }
 
@@ -692,8 +693,9 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             {
                 this.trans.Delete();
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionBox.Show(ex);
             }
         }
 
@@ -710,8 +712,9 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             {
                 this.trans.GetNewParameters();
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionBox.Show(ex);
             }
         }
 
