@@ -46,7 +46,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
                         try
                         {
                             //remove the event subscription to prevent memory leaks.
-                            grdCustomerList.InitializeLayout -= new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.epiUltraGrid1_InitializeLayout);
+                            grdCustomerList.InitializeLayout -= new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grdCustomerList_InitializeLayout);
                         }
                         catch 
                         {
@@ -202,7 +202,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
                 this.grdCustomerList.Size = new System.Drawing.Size(520, 256);
                 this.grdCustomerList.TabIndex = 1;
                 resources.ApplyResources(this.grdCustomerList, "grdCustomerList");
-                this.grdCustomerList.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.epiUltraGrid1_InitializeLayout);
+                this.grdCustomerList.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grdCustomerList_InitializeLayout);
                 // 
                 // customerListDataSet
                 // 
@@ -244,7 +244,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
         /// </summary>
         /// <param name="sender">Event sender</param>
         /// <param name="e">InitializeLayoutEventArgs</param>
-        private void epiUltraGrid1_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+        private void grdCustomerList_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
         {
             e.Layout.Bands[0].AddButtonCaption = "Add Customer";
             e.Layout.Bands[0].Columns["SysRowId"].Hidden = true;

@@ -81,14 +81,14 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             }
             return tmpGetNew;
         }
-        public bool GetParamsFromAgent(String agentID, long angetSchedNum, int agentTaskNum)
+        public bool GetParamsFromAgent(String agentID, long agentSchedNum, int agentTaskNum)
         {
             EinvoiceStatusReportDataSet tmpDataSetByAgent;
             bool tmpGetParamsFromAgent = true;
 
             try
             {
-                tmpDataSetByAgent = einvoiceStatusRpt.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+                tmpDataSetByAgent = einvoiceStatusRpt.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 
                 if (tmpDataSetByAgent.EinvoiceStatusReportParam.Rows.Count > 0)
                 {
@@ -133,12 +133,12 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
 
             return tmpRunDirect;
         }
-        public bool SubmitToAgent(String agentID, long angetSchedNum, int agentTaskNum)
+        public bool SubmitToAgent(String agentID, long agentSchedNum, int agentTaskNum)
         {
             bool tmpSubmit = true;
             try
             {
-                einvoiceStatusRpt.SubmitToAgent(einvoiceStatusReportData, agentID, angetSchedNum, agentTaskNum, "Erp.UIRpt.EinvoiceStatusReport");
+                einvoiceStatusRpt.SubmitToAgent(einvoiceStatusReportData, agentID, agentSchedNum, agentTaskNum, "Erp.UIRpt.EinvoiceStatusReport");
             }
             catch
             {

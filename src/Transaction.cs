@@ -68,13 +68,13 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
 
         private void setupRowRules()
         {
-            RowRule taskID = new RowRule("AgentSchedNum", RuleCondition.Equals, 0);
-            taskID.AddAction(RuleAction.AddControlSettings(this, "ReportParam.RecurringTask", SettingStyle.Disabled));
-            ReportParmsView.AddRowRule(taskID);
+            RowRule scheduleNowRule = new RowRule("AgentSchedNum", RuleCondition.Equals, 0);
+            scheduleNowRule.AddAction(RuleAction.AddControlSettings(this, "ReportParam.RecurringTask", SettingStyle.Disabled));
+            ReportParmsView.AddRowRule(scheduleNowRule);
 
-            RowRule recurringTask = new RowRule("AgentTaskNum", RuleCondition.GreaterThan, 0);
-            recurringTask.AddAction(RuleAction.AddControlSettings(this, "ReportParam.AgentSchedNum", SettingStyle.Disabled));
-            ReportParmsView.AddRowRule(recurringTask);
+            RowRule existingTaskRule = new RowRule("AgentTaskNum", RuleCondition.GreaterThan, 0);
+            existingTaskRule.AddAction(RuleAction.AddControlSettings(this, "ReportParam.AgentSchedNum", SettingStyle.Disabled));
+            ReportParmsView.AddRowRule(existingTaskRule);
         }
 
         protected override void OnButtonClick(string EpiBinding)
@@ -107,15 +107,15 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             this.preSubmit();
             return this.adapter.RunDirect();
         }
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             this.preSubmit();
-            this.adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
         }
 
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            this.adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+            this.adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 
             // check the data view first, if count > 0 it means the user has already executed the report or submitted a task
             // we do not want to load the views at this time since the user may not hit Refresh or cancel the report...
@@ -131,9 +131,9 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             {
                 this.adapter.clearData();
             }
-            catch (Exception localException)
+            catch (Exception ex)
             {
-                ExceptionBox.Show(localException);
+                ExceptionBox.Show(ex);
             }
         }
 
@@ -196,7 +196,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             this.buildFilterList();
         }
 
-        private bool LookupCustomerGroup(bool showSearch, string columnName, string loadString)
+        private bool LookupCustomerGroup(bool showSearch, string groupCode, string loadString)
         {
             DataSet ds;
             bool lookupStatus = false;
@@ -207,14 +207,14 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             {
                 if (!showSearch)
                 {
-                    if (columnName.Length == 0 && loadString.Length == 0)
+                    if (groupCode.Length == 0 && loadString.Length == 0)
                     {
                         return true;
                     }
                     else
-                        if (columnName.Length > 0)
+                        if (groupCode.Length > 0)
                     {
-                        wc = "GroupCode = '" + columnName.Replace("'", "''") + " '";
+                        wc = "GroupCode = '" + groupCode.Replace("'", "''") + " '";
                     }
                     else
                     {
@@ -268,7 +268,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             return lookupStatus;
         }
 
-        private bool LookupCustomer(bool showSearch, string columnID, string loadString)
+        private bool LookupCustomer(bool showSearch, string custID, string loadString)
         {
             DataSet ds;
             bool lookupStatus = false;
@@ -279,14 +279,14 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             {
                 if (!showSearch)
                 {
-                    if (columnID.Length == 0 && loadString.Length == 0)
+                    if (custID.Length == 0 && loadString.Length == 0)
                     {
                         return true;
                     }
                     else
-                        if (columnID.Length > 0)
+                        if (custID.Length > 0)
                     {
-                        wc = "CustID = '" + columnID.Replace("'", "''") + " '";
+                        wc = "CustID = '" + custID.Replace("'", "''") + " '";
                     }
                     else
                     {
