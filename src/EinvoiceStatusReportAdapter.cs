@@ -66,7 +66,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
 
         public bool GetNewParameters()
         {
-            EinvoiceStatusReportDataSet tmpDataSet = new EinvoiceStatusReportDataSet();
+            EinvoiceStatusReportDataSet tmpDataSet;
             bool tmpGetNew = true;
             try
             {

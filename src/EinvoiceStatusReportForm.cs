@@ -654,14 +654,12 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
         {
             e.Cancel = true;
 
-            string dataView = string.Empty;
-
             this.trans.SetCurrentEvent(TransactionEvent.AddDataViewRow);
-            dataView = ((EpiUltraGrid)sender).EpiBinding;
+            string viewName = ((EpiUltraGrid)sender).EpiBinding;
 
-            if (dataView.Length > 0)
+            if (viewName.Length > 0)
             {
-                this.trans.GetNewRecord(dataView);
+                this.trans.GetNewRecord(viewName);
             }
         }
 
@@ -744,7 +742,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             Ice.Lib.Framework.FormFunctions.ComboFillDescrp(list, this.dtTokenDate, this.mainPanel1.detailPanel1.tknBeginDate.CboTokenDate, true);
             Ice.Lib.Framework.FormFunctions.ComboFillDescrp(list, this.dtTokenDate, this.mainPanel1.detailPanel1.tknEndDate.CboTokenDate, true);
 
-            //handle the All vs. Som for Customer groups and single Customers
+            //handle the All vs. Some for Customer groups and single Customers
             trans.ReportParmsView.Notify(new EpiNotifyArgs(this, trans.ReportParmsView.Row, trans.ReportParmsView.Column));
 
         }

@@ -45,7 +45,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
             base.setTableKey(dsCustGrupList.CustGrupList, "GroupCode");
             base.loadEpiDataView(customerGroupListView, "customerGroupList", dsCustGrupList.CustGrupList, false);
 
-            // ReportParamsDataView just needs the table, since each trans will have it's own
+            // ReportParamsDataView just needs the table, since each trans will have its own
             //schema/columns
             base.loadEpiDataView(this.ReportParmsView, "ReportParam", adapter.EinvoiceStatusReportData.EinvoiceStatusReportParam, false);
             adapter.BOConnect();
@@ -145,8 +145,7 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
 
         protected override bool adapterGetDefaults()
         {
-            bool status = false;
-            status = this.adapter.GetDefaults();
+            bool status = this.adapter.GetDefaults();
 
             // check the data view first, if count > 0 it means the user has already executed the report or submitted a task
             // we do not want to load the views at this time since the user may not hit Refresh or cancel the report...
@@ -342,10 +341,8 @@ namespace Erp.UI.Rpt.EinvoiceStatusReport
 
         protected override bool adapterGetNewParameters()
         {
-            bool status = true;
             this.clearFilters();
-            status = adapter.GetNewParameters();
-            return status;
+            return adapter.GetNewParameters();
         }
         private void buildFilterList()
         {
